@@ -18,10 +18,12 @@ namespace HtmlConversion
             try
             {
                 HttpWebRequest webRequest = WebRequest.Create(new Uri(url)) as HttpWebRequest;
-                HttpWebResponse webResponse = webRequest.GetResponse() as HttpWebResponse;
-                StreamReader stream = new StreamReader(webResponse.GetResponseStream());
-                string html = stream.ReadToEnd();
-                return html;
+                using (HttpWebResponse webResponse = webRequest.GetResponse() as HttpWebResponse)
+                using (StreamReader stream = new StreamReader(webResponse.GetResponseStream()))
+                {
+                    string html = stream.ReadToEnd();
+                    return html;
+                }
             }
             catch (WebException)
             {
