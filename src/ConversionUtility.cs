@@ -18,10 +18,10 @@ namespace HtmlConversion
             try
             {
                 HttpWebRequest webRequest = WebRequest.Create(new Uri(url)) as HttpWebRequest;
-                using (HttpWebResponse webResponse = webRequest.GetResponse() as HttpWebResponse)
-                using (StreamReader stream = new StreamReader(webResponse.GetResponseStream()))
+                using (WebResponse webResponse = webRequest.GetResponse())
+                using (StreamReader reader = new StreamReader(webResponse.GetResponseStream()))
                 {
-                    string html = stream.ReadToEnd();
+                    string html = reader.ReadToEnd();
                     return html;
                 }
             }
